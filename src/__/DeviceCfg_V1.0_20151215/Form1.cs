@@ -11,7 +11,6 @@ namespace DevConfigProj
     public partial class Form1 : Form
     {
         private string _Password = string.Empty;
-        private List<byte> RecvBuf = new List<byte>();
         private int delay = 500;
         private bool bConnectQuery = true;
         private int nInterval = 50;

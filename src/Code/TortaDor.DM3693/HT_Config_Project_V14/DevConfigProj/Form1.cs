@@ -290,7 +290,6 @@ namespace DevConfigProj
 
         private bool _IsConnectedDev = false;
         Thread tdReConnect;
-        CmdType _CurrCmdType;
         private System.Windows.Forms.TabPage _tabPage5;
         private System.Windows.Forms.TabPage _tabPage6;
         Thread tdCheckIsCmdBack;
