@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevConfigProj;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DevConfig.Tests
+{
+    /// <summary>Runs the program's own Form1 on a UI thread of its own, answers its message boxes and records their texts.</summary>
+    public sealed class FormHost : IDisposable
+    {
+        public readonly List<string> Messages = new List<string>();
+        public Form1 Form;
+        readonly Thread ui;
+
+        public FormHost()
+        {
+            var ready = new ManualResetEvent(false);
+            ui = new Thread(() =>
+            {
+                Form = new Form1();
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += delegate { CloseMessageBoxes(); };
+                timer.Start();
+                Form.Shown += delegate { ready.Set(); };
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ready.WaitOne(30000), "the form did not open");
+        }
+
+        void CloseMessageBoxes()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
+            {
+                var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                lock (Messages) Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
+                f.Close();
+            }
+        }
+
+        public T Get<T>(string field)
+        {
+            return (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public T Ui<T>(Func<T> f) { return (T)Form.Invoke(f); }
+
+        public void Ui(Action a) { Form.Invoke(a); }
+
+        public string Text(string control) { return Ui(() => Get<Control>(control).Text); }
+
+        public void Click(string button)
+        {
+            Control c = Get<Control>(button);
+            Ui(() => c.GetType().GetMethod("PerformClick").Invoke(c, null));
+        }
+
+        public void Dispose()
+        {
+            Ui(() => Form.Close());
+            ui.Join(10000);
+        }
+    }
+}
