@@ -18,6 +18,11 @@ namespace DevConfig.Tests
         public Form1 Form;
         readonly Thread ui;
 
+        static FormHost()
+        {
+            MonoLauncher.DataReceivedPump.Start();
+        }
+
         public FormHost()
         {
             var ready = new ManualResetEvent(false);
@@ -42,7 +47,10 @@ namespace DevConfig.Tests
             {
                 var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 lock (Messages) Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
-                f.Close();
+                if (f.InvokeRequired)
+                    f.BeginInvoke(new Action(f.Close));
+                else
+                    f.Close();
             }
         }
 
@@ -61,6 +69,29 @@ namespace DevConfig.Tests
         {
             Control c = Get<Control>(button);
             Ui(() => c.GetType().GetMethod("PerformClick").Invoke(c, null));
+        }
+
+        /// <summary>Selects the stand-in's port, types the password and clicks Connect; waits for the connect chain.</summary>
+        public void Connect(string password = "123456")
+        {
+            Ui(() =>
+            {
+                Get<ComboBox>("cmbPorts").SelectedItem = DeviceStandIn.Port;
+                Get<TextBox>("txtPassword").Text = password;
+            });
+            Click("btnConnectCom");
+            WaitIdle();
+        }
+
+        /// <summary>Waits until the form is connected, its command chain has ended and no message box is open.</summary>
+        public void WaitIdle()
+        {
+            var deadline = DateTime.Now.AddSeconds(30);
+            while (!Ui(() => Get<bool>("_IsConnectedDev") && Form._CurrCmdType == CmdType.None && Application.OpenForms.Count == 1))
+            {
+                Assert.True(DateTime.Now < deadline, "the form's command chain did not end");
+                Thread.Sleep(100);
+            }
         }
 
         public void Dispose()
