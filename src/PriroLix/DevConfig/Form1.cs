@@ -52,6 +52,7 @@ namespace DevConfigProj
                     string strRecvInfo = Encoding.ASCII.GetString(bytes.ToArray()); 
 
                     RecvBuf.RemoveRange(0, (i + 1));
+                    i = -1;
                     if (strRecvInfo.StartsWith("#PWD"))
                     {
                         return;
