@@ -416,7 +416,7 @@ namespace DevConfigProj
                                 {
                                     this.cmbGateDelayUnit.SelectedIndex = 0;
                                 }
-                                else if (strRecvInfo.ToUpper().EndsWith("M\n"))
+                                else if (strRecvInfo.ToUpper().EndsWith("M"))
                                 {
                                     this.cmbGateDelayUnit.SelectedIndex = 2;
                                 }
