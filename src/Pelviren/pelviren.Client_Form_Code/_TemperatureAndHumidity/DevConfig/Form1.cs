@@ -166,7 +166,9 @@ namespace DevConfigProj
 
         private void btnGPRSQuery_Click(object sender, EventArgs e)
         {
-
+            _CurrCmdType = CmdType.GPRSQuery;
+            string strQuery = string.Format(SendDataCollectClass.strGPRSTest, _Password);
+            SendMessage(strQuery);
         }
 
         private void btnGPRSSet_Click(object sender, EventArgs e)
@@ -219,7 +221,9 @@ namespace DevConfigProj
 
         private void btnWHLQuery_Click(object sender, EventArgs e)
         {
-
+            _CurrCmdType = CmdType.WHLNUMQuery;
+            string strQuery = string.Format(SendDataCollectClass.strQuerySetNumCmd, _Password);
+            SendMessage(strQuery);
         }
 
         private void btnWHLSet_Click(object sender, EventArgs e)
@@ -314,6 +318,9 @@ namespace DevConfigProj
         }
         private void btnLogChecking_Click(object sender, EventArgs e)
         {
+            _CurrCmdType = CmdType.LOGQuery;
+            string strQuery = string.Format(SendDataCollectClass.strLogIntervalList, _Password);
+            SendMessage(strQuery);
         }
 
         private void btnAlertRecvType_Click(object sender, EventArgs e)
@@ -406,6 +413,9 @@ namespace DevConfigProj
 
         private void btnAlertChecking_Click(object sender, EventArgs e)
         {
+            _CurrCmdType = CmdType.ALERTQuery;
+            string strQuery = string.Format(SendDataCollectClass.strAlertWay, _Password);
+            SendMessage(strQuery);
         }
 
         private void btnRelayModeSet_Click(object sender, EventArgs e)
@@ -418,11 +428,16 @@ namespace DevConfigProj
 
         private void btnRelayGetMode_Click(object sender, EventArgs e)
         {
-           
+            _CurrCmdType = CmdType.RELAYMODEQuery;
+            string strQuery = string.Format(SendDataCollectClass.strSwitchMode, _Password, "?");
+            SendMessage(strQuery);
         }
 
         private void btnGetGateDelay_Click(object sender, EventArgs e)
         {
+            _CurrCmdType = CmdType.RELAYDELAYQuery;
+            string strQuery = string.Format(SendDataCollectClass.strQueryGotTime, _Password);
+            SendMessage(strQuery);
         }
 
         private void btnSetGateDelay_Click(object sender, EventArgs e)
