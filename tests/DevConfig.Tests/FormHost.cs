@@ -65,10 +65,42 @@ namespace DevConfig.Tests
 
         public string Text(string control) { return Ui(() => Get<Control>(control).Text); }
 
+        public bool Checked(string control) { return Ui(() => ((dynamic)Get<Control>(control)).Checked); }
+
+        /// <summary>Fills the given boxes, as pairs of control name and text.</summary>
+        public void Type(params string[] pairs)
+        {
+            Ui(() =>
+            {
+                for (int i = 0; i < pairs.Length; i += 2)
+                    Get<Control>(pairs[i]).Text = pairs[i + 1];
+            });
+        }
+
+        /// <summary>Returns the message boxes shown since the last call.</summary>
+        public string[] TakeMessages()
+        {
+            lock (Messages)
+            {
+                string[] taken = Messages.ToArray();
+                Messages.Clear();
+                return taken;
+            }
+        }
+
+        /// <summary>Clicks a button or radio button, then waits for the command chain it starts.</summary>
         public void Click(string button)
         {
             Control c = Get<Control>(button);
             Ui(() => c.GetType().GetMethod("PerformClick").Invoke(c, null));
+            if (Get<bool>("_IsConnectedDev"))
+                WaitIdle();
+        }
+
+        public void SelectTab(string page)
+        {
+            Ui(() => Get<TabControl>("tabControl").SelectedTab = Get<TabPage>(page));
+            WaitIdle();
         }
 
         /// <summary>Selects the stand-in's port, types the password and clicks Connect; waits for the connect chain.</summary>
