@@ -16,6 +16,8 @@ namespace DevConfig.Tests
     {
         public readonly List<string> Messages = new List<string>();
         public Form1 Form;
+        /// <summary>The file name a save dialog is answered with.</summary>
+        public string SaveAs;
         readonly Thread ui;
 
         static FormHost()
@@ -45,6 +47,14 @@ namespace DevConfig.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
             {
+                var owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (owner != null && owner.GetValue(f) is FileDialog && SaveAs != null)
+                {
+                    var dialog = (FileDialog)owner.GetValue(f);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = SaveAs;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    continue;
+                }
                 var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 lock (Messages) Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
                 if (f.InvokeRequired)
@@ -115,14 +125,15 @@ namespace DevConfig.Tests
             WaitIdle();
         }
 
-        /// <summary>Waits until the form is connected, its command chain has ended and no message box is open.</summary>
+        /// <summary>Waits until the form is connected, its command chain has ended and no message box is open,
+        /// three times in a row: a handler goes on with its chain once its message box is closed.</summary>
         public void WaitIdle()
         {
             var deadline = DateTime.Now.AddSeconds(30);
-            while (!Ui(() => Get<bool>("_IsConnectedDev") && Form._CurrCmdType == CmdType.None && Application.OpenForms.Count == 1))
+            for (int idle = 0; idle < 3; Thread.Sleep(100))
             {
                 Assert.True(DateTime.Now < deadline, "the form's command chain did not end");
-                Thread.Sleep(100);
+                idle = Ui(() => Get<bool>("_IsConnectedDev") && Form._CurrCmdType == CmdType.None && Application.OpenForms.Count == 1) ? idle + 1 : 0;
             }
         }
 
