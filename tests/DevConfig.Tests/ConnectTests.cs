@@ -38,5 +38,23 @@ namespace DevConfig.Tests
                 Assert.Empty(host.Messages);
             }
         }
+
+        [Fact]
+        public void WrongPasswordReadsNoSetting()
+        {
+            using (var device = new DeviceStandIn(1))
+            using (var host = new FormHost())
+            {
+                device.Send("#PWD123456#GPRS=internet#web#secret");
+
+                host.Connect("000000");
+
+                Assert.Contains("PASSWORD ERROR", host.Text("txtReceiveMessage"));
+                Assert.Equal(new[] { "Device communication error,please check!" }, host.TakeMessages());
+                Assert.Equal("", host.Text("txtGPRSAPN"));
+                Assert.Equal("", host.Text("lblType"));
+                Assert.Equal(5, host.Ui(() => host.Get<TabControl>("tabControl").TabCount));
+            }
+        }
     }
 }
