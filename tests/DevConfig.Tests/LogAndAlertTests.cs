@@ -38,6 +38,9 @@ namespace DevConfig.Tests
         [Fact]
         public void AlertReceiversIntervalRepeatAndTextAreSet()
         {
+            host.SelectTab("tabPage3");
+            Assert.Equal("", host.Text("txtAlertEmail"));
+            Assert.False(host.Checked("rdoAlertEmail"));
             host.SelectTab("General");
             host.Ui(() => { host.Get<RadioButton>("rdoAlertOn").Checked = true; host.Get<RadioButton>("rdoAlertSMS").Checked = true; });
             host.Click("btnLogAndAlertSet");

@@ -389,7 +389,7 @@ namespace DevConfigProj
                                     rdoAlertCall.Checked = true;
                                     txtAlertPhone.Text = results.Length > 1 ? results[1].Substring(results[1].IndexOf(':') + 1, results[1].Length - results[1].IndexOf(':') - 1) : "";
                                 }
-                                else
+                                else if (strRecvInfo.ToUpper().Contains("EMAIL"))
                                 {
                                     rdoAlertEmail.Checked = true;
                                     txtAlertEmail.Text = results.Length > 1 ? results[1].Substring(results[1].IndexOf(':') + 1, results[1].Length - results[1].IndexOf(':') - 1) : "";
