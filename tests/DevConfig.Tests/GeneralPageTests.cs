@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -69,6 +70,8 @@ namespace DevConfig.Tests
             Assert.Equal(new[] { "GPRS:cmnet#guest#pw" }, host.TakeMessages());
 
             host.Type("txtGPRSAPN", "", "txtGPRSUserName", "", "txtGPRSPassword", "");
+            // a device that echoes the query: the echo and the reply come in one read
+            host.Form.RecvBuf.AddRange(Encoding.ASCII.GetBytes("#PWD" + host.Text("txtPassword") + "#GPRS?\r\n"));
             host.Click("btnGPRSQuery");
             Assert.Equal(new[] { "cmnet", "guest", "pw" }, new[] { host.Text("txtGPRSAPN"), host.Text("txtGPRSUserName"), host.Text("txtGPRSPassword") });
         }

@@ -55,7 +55,7 @@ namespace DevConfigProj
                     i = -1;
                     if (strRecvInfo.StartsWith("#PWD"))
                     {
-                        return;
+                        continue;
                     }
                     this.Invoke((EventHandler)(delegate
                     {
