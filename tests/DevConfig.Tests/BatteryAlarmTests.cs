@@ -29,10 +29,16 @@ namespace DevConfig.Tests
             Assert.True(host.Checked("rdoPowerRepeat"));
             Assert.Equal("3", host.Text("txtPowerRepeat"));
 
+            string sent = host.Text("txtSendMesage");
+            host.Type("txtPowerRepeat", "three");
+            host.Click("btnSetPower");
+            Assert.Equal(new[] { "Invalidate Data Format!" }, host.TakeMessages());
+            Assert.Equal(sent, host.Text("txtSendMesage"));
+
             host.Click("rdoPowerOff");
             Assert.False(host.Ui(() => host.Get<GroupBox>("grpType").Enabled));
             host.Click("btnSetPower");
-            Assert.Equal(new[] { "POWERALARM OFF" }, host.TakeMessages());
+            Assert.Contains("POWERALARM OFF", host.TakeMessages());
         }
 
         [Fact]

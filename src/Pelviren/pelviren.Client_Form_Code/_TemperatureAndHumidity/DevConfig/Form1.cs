@@ -710,6 +710,10 @@ namespace DevConfigProj
             catch(Exception ex)
             {
                 MessageBox.Show("Invalidate Data Format!");
+                if (rdoPowerOn.Checked && !rdoOTP.Checked)
+                {
+                    return;
+                }
             }
             _CurrCmdType = CmdType.SentCmd;
             string strSetPower = string.Empty;
