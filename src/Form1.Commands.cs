@@ -395,7 +395,7 @@ namespace DevConfigProj
 
         private void btnAlertSet_Click(object sender, EventArgs e)
         {
-            if(btnAlertType.SelectedIndex==-1)
+            if(cmbAlertType.SelectedIndex==-1)
             {
                 MessageBox.Show("Please select alert type!");
                 return;
@@ -406,7 +406,7 @@ namespace DevConfigProj
                 return;
             }
             _CurrCmdType = CmdType.SentCmd;
-            string strAlertType = string.Format(SendDataCollectClass.strAlertText, _Password, btnAlertType.SelectedItem.ToString(),txtAlertText.Text);
+            string strAlertType = string.Format(SendDataCollectClass.strAlertText, _Password, cmbAlertType.SelectedItem.ToString(),txtAlertText.Text);
             SendMessage(strAlertType);
             _NeedFreshPage = 4;
         }

@@ -86,7 +86,7 @@ namespace DevConfigProj
         private System.Windows.Forms.TextBox txtAlertText;
         private System.Windows.Forms.Label label31;
         private System.Windows.Forms.Label label30;
-        private System.Windows.Forms.ComboBox btnAlertType;
+        private System.Windows.Forms.ComboBox cmbAlertType;
         private System.Windows.Forms.Button btnRelayModeSet;
         private System.Windows.Forms.Button btnRelayGetMode;
         private System.Windows.Forms.Button btnGetGateDelay;
@@ -459,7 +459,7 @@ namespace DevConfigProj
             this.btnAlertChecking = new System.Windows.Forms.Button();
             this.btnAlertSendSet = new System.Windows.Forms.Button();
             this.label30 = new System.Windows.Forms.Label();
-            this.btnAlertType = new System.Windows.Forms.ComboBox();
+            this.cmbAlertType = new System.Windows.Forms.ComboBox();
             this.label31 = new System.Windows.Forms.Label();
             this.txtAlertText = new System.Windows.Forms.TextBox();
             this.btnAlertSet = new System.Windows.Forms.Button();
@@ -651,7 +651,7 @@ namespace DevConfigProj
             this.tabPage3.Controls.Add(this.btnAlertChecking);
             this.tabPage3.Controls.Add(this.btnAlertSendSet);
             this.tabPage3.Controls.Add(this.label30);
-            this.tabPage3.Controls.Add(this.btnAlertType);
+            this.tabPage3.Controls.Add(this.cmbAlertType);
             this.tabPage3.Controls.Add(this.label31);
             this.tabPage3.Controls.Add(this.txtAlertText);
             this.tabPage3.Controls.Add(this.btnAlertSet);
@@ -1516,16 +1516,16 @@ namespace DevConfigProj
             this.label30.Location = new System.Drawing.Point(12, 229);
             this.label30.Text = "Alert type:";
             // 
-            // btnAlertType
+            // cmbAlertType
             // 
-            this.btnAlertType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.btnAlertType.Items.AddRange(new object[] {
+            this.cmbAlertType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAlertType.Items.AddRange(new object[] {
             "T-HIGH",
             "T-LOW",
             "H-HIGH",
             "H-LOW"});
-            this.btnAlertType.Location = new System.Drawing.Point(110, 226);
-            this.btnAlertType.Size = new System.Drawing.Size(100, 21);
+            this.cmbAlertType.Location = new System.Drawing.Point(110, 226);
+            this.cmbAlertType.Size = new System.Drawing.Size(100, 21);
             // 
             // label31
             // 

@@ -62,7 +62,7 @@ namespace DevConfig.Tests
             host.Click("btnAlertChecking");
             Assert.Equal(new[] { "13800000001", "600", "60" }, new[] { host.Text("txtAlertSMS"), host.Text("txtAlertRepeat"), host.Text("txtAlertInterval") });
 
-            host.Ui(() => host.Get<ComboBox>("btnAlertType").SelectedItem = "T-HIGH");
+            host.Ui(() => host.Get<ComboBox>("cmbAlertType").SelectedItem = "T-HIGH");
             host.Type("txtAlertText", "Too hot");
             host.Click("btnAlertSet");
             Assert.Equal(new[] { "ALERT-TEXT T-HIGH:Too hot" }, host.TakeMessages());
