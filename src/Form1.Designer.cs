@@ -207,7 +207,7 @@ namespace DevConfigProj
         private System.Windows.Forms.Label label79;
         private System.Windows.Forms.RadioButton rdoUserSelf;
         private System.Windows.Forms.RadioButton rdoUseDefault;
-        private System.Windows.Forms.GroupBox TEST;
+        private System.Windows.Forms.GroupBox grpRelayMode;
         private System.Windows.Forms.RadioButton rdoRelay3OFF;
         private System.Windows.Forms.RadioButton rdoRelay3ON;
         private System.Windows.Forms.RadioButton rdoRelay1OFF;
@@ -463,7 +463,7 @@ namespace DevConfigProj
             this.label31 = new System.Windows.Forms.Label();
             this.txtAlertText = new System.Windows.Forms.TextBox();
             this.btnAlertSet = new System.Windows.Forms.Button();
-            this.TEST = new System.Windows.Forms.GroupBox();
+            this.grpRelayMode = new System.Windows.Forms.GroupBox();
             this.rdoRelayMode0 = new System.Windows.Forms.RadioButton();
             this.rdoRelayMode1 = new System.Windows.Forms.RadioButton();
             this.btnRelayGetMode = new System.Windows.Forms.Button();
@@ -543,7 +543,7 @@ namespace DevConfigProj
             this.panel2.SuspendLayout();
             this.groupBox7.SuspendLayout();
             this.panel1.SuspendLayout();
-            this.TEST.SuspendLayout();
+            this.grpRelayMode.SuspendLayout();
             this.panRelay1.SuspendLayout();
             this.panRelay2.SuspendLayout();
             this.panRelay3.SuspendLayout();
@@ -659,7 +659,7 @@ namespace DevConfigProj
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.TEST);
+            this.tabPage4.Controls.Add(this.grpRelayMode);
             this.tabPage4.Controls.Add(this.label32);
             this.tabPage4.Controls.Add(this.txtGateDelayTime);
             this.tabPage4.Controls.Add(this.cmbGateDelayUnit);
@@ -1545,15 +1545,15 @@ namespace DevConfigProj
             this.btnAlertSet.Text = "Set";
             this.btnAlertSet.Click += new System.EventHandler(this.btnAlertSet_Click);
             // 
-            // TEST
+            // grpRelayMode
             // 
-            this.TEST.Controls.Add(this.rdoRelayMode0);
-            this.TEST.Controls.Add(this.rdoRelayMode1);
-            this.TEST.Controls.Add(this.btnRelayGetMode);
-            this.TEST.Controls.Add(this.btnRelayModeSet);
-            this.TEST.Location = new System.Drawing.Point(6, 6);
-            this.TEST.Size = new System.Drawing.Size(250, 80);
-            this.TEST.Text = "Relay Mode";
+            this.grpRelayMode.Controls.Add(this.rdoRelayMode0);
+            this.grpRelayMode.Controls.Add(this.rdoRelayMode1);
+            this.grpRelayMode.Controls.Add(this.btnRelayGetMode);
+            this.grpRelayMode.Controls.Add(this.btnRelayModeSet);
+            this.grpRelayMode.Location = new System.Drawing.Point(6, 6);
+            this.grpRelayMode.Size = new System.Drawing.Size(250, 80);
+            this.grpRelayMode.Text = "Relay Mode";
             // 
             // rdoRelayMode0
             // 
@@ -2004,7 +2004,7 @@ namespace DevConfigProj
             this.groupBox7.ResumeLayout(false);
             this.groupBox7.PerformLayout();
             this.panel1.ResumeLayout(false);
-            this.TEST.ResumeLayout(false);
+            this.grpRelayMode.ResumeLayout(false);
             this.panRelay1.ResumeLayout(false);
             this.panRelay2.ResumeLayout(false);
             this.panRelay3.ResumeLayout(false);
