@@ -115,14 +115,14 @@ namespace DevConfigProj
                                     txtSensorMinH.Text = Status.Length > 6 ? (Status[6].Split(':').Length > 1 ? Status[6].Split(':')[1] : "") : "";
                                     txtSensorMaxH.Text = Status.Length > 7 ? (Status[7].Split(':').Length > 1 ? Status[7].Split(':')[1] : "") : "";
                                     lblHumidity.Text = Status.Length > 8 ? (Status[8].Split(':').Length > 1 ? Status[8].Split(':')[1] : "") : "";
-                                    string strTemperatureAnmi1 = Status.Length > 9 ? Status[9] : "";
-                                    if (strTemperatureAnmi1.Trim().Contains("OUT"))
+                                    string strTemperatureAlarmMode = Status.Length > 9 ? Status[9] : "";
+                                    if (strTemperatureAlarmMode.Trim().Contains("OUT"))
                                     {
                                         rdoTBothAlarm.Checked = false;
                                         rdoTOutAlarm.Checked = true;
                                         rdoTInAlarm.Checked = false;
                                     }
-                                    else if (strTemperatureAnmi1.Trim().Contains("IN"))
+                                    else if (strTemperatureAlarmMode.Trim().Contains("IN"))
                                     {
                                         rdoTBothAlarm.Checked = false;
                                         rdoTOutAlarm.Checked = false;
@@ -135,14 +135,14 @@ namespace DevConfigProj
                                         rdoTInAlarm.Checked = false;
                                     }
 
-                                    string strSensorOutTimeDelay = Status.Length > 11 ? Status[11] : "";
-                                    if (strSensorOutTimeDelay.Trim().Contains("OUT"))
+                                    string strHumidityAlarmMode = Status.Length > 11 ? Status[11] : "";
+                                    if (strHumidityAlarmMode.Trim().Contains("OUT"))
                                     {
                                         rdoHBothAlarm.Checked = false;
                                         rdoHOutAlarm.Checked = true;
                                         rdoHInAlarm.Checked = false;
                                     }
-                                    else if (strSensorOutTimeDelay.Trim().Contains("IN"))
+                                    else if (strHumidityAlarmMode.Trim().Contains("IN"))
                                     {
                                         rdoHBothAlarm.Checked = false;
                                         rdoHOutAlarm.Checked = false;
