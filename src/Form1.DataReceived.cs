@@ -724,9 +724,9 @@ namespace DevConfigProj
                                     {
                                         _CurrCmdType = CmdType.PhoneSet;
                                     }                                     
-                                    string strSendSms = string.Format(SendDataCollectClass.strAlertSet, _Password, "CALL", txtAlertPhone.Text);
+                                    string strSetPhone = string.Format(SendDataCollectClass.strAlertSet, _Password, "CALL", txtAlertPhone.Text);
                                     Thread.Sleep(delay);
-                                    SendMessage(strSendSms);
+                                    SendMessage(strSetPhone);
                                 }
                                 else if (txtAlertEmail.Text != "")
                                 {
@@ -735,9 +735,9 @@ namespace DevConfigProj
                                         tdCheckIsCmdBack.Abort();
                                     }
                                     _CurrCmdType = CmdType.SentCmd;
-                                    string strEmailsms = string.Format(SendDataCollectClass.strAlertSet, _Password, "EMAIL", txtAlertEmail.Text);
+                                    string strSetEmail = string.Format(SendDataCollectClass.strAlertSet, _Password, "EMAIL", txtAlertEmail.Text);
                                     Thread.Sleep(delay);
-                                    SendMessage(strEmailsms);
+                                    SendMessage(strSetEmail);
                                 }
                                 else
                                 {
