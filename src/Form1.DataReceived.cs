@@ -74,17 +74,17 @@ namespace DevConfigProj
                                 string[] Status = strRecvInfo.Split('*');
                                 txtDevName.Text = Status.Length > 0 ? Status[0] : "";
                                 txtSensorTName.Text = Status.Length > 1 ? Status[1] : "";                                
-                                txtSensorHName.Text = Status.Length > 3 ? Status[3].Substring(0, Status[3].Length) : "";
+                                txtSensorHName.Text = Status.Length > 3 ? Status[3] : "";
                             }
                             else if (_CurrCmdType == CmdType.EmailQuery)//邮件
                             {
                                 if (strRecvInfo.ToUpper().StartsWith("SMTP"))
                                 {                               
                                     string[] results = strRecvInfo.Split(',');
-                                    txtEmailSMTP.Text = results.Length > 0 ? (results[0].Split('=').Length > 1 ? results[0].Split('=')[1].Substring(0, results[0].Split('=')[1].Length) : "") : "";
-                                    txtEmailPOP.Text = results.Length > 1 ? (results[1].Split('=').Length > 1 ? results[1].Split('=')[1].Substring(0, results[1].Split('=')[1].Length) : "") : "";
-                                    txtEmailAccount.Text = results.Length > 2 ? (results[2].Split('=').Length > 1 ? results[2].Split('=')[1].Substring(0, results[2].Split('=')[1].Length) : "") : "";
-                                    txtEmailPassword.Text = results.Length > 3 ? (results[3].Split('=').Length > 1 ? results[3].Split('=')[1].Substring(0, results[3].Split('=')[1].Length) : "") : "";
+                                    txtEmailSMTP.Text = results.Length > 0 ? (results[0].Split('=').Length > 1 ? results[0].Split('=')[1] : "") : "";
+                                    txtEmailPOP.Text = results.Length > 1 ? (results[1].Split('=').Length > 1 ? results[1].Split('=')[1] : "") : "";
+                                    txtEmailAccount.Text = results.Length > 2 ? (results[2].Split('=').Length > 1 ? results[2].Split('=')[1] : "") : "";
+                                    txtEmailPassword.Text = results.Length > 3 ? (results[3].Split('=').Length > 1 ? results[3].Split('=')[1] : "") : "";
 
                                     if (!bBackData)
                                     {
