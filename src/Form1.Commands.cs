@@ -246,8 +246,8 @@ namespace DevConfigProj
         {
             try
             {
-                double kk = double.Parse(txtSensorMinT.Text);
-                double kk1 = double.Parse(txtSensorMaxT.Text);
+                double.Parse(txtSensorMinT.Text);
+                double.Parse(txtSensorMaxT.Text);
             }
             catch(Exception ex)
             {
@@ -264,8 +264,8 @@ namespace DevConfigProj
         {
             try
             {
-                double kk = double.Parse(txtSensorMinH.Text);
-                double kk1 = double.Parse(txtSensorMaxH.Text);
+                double.Parse(txtSensorMinH.Text);
+                double.Parse(txtSensorMaxH.Text);
             }
             catch (Exception ex)
             {
@@ -454,7 +454,7 @@ namespace DevConfigProj
             }
             try
             {
-                double nTime = double.Parse(txtGateDelayTime.Text);
+                double.Parse(txtGateDelayTime.Text);
             }
             catch (Exception ex)
             {
